@@ -20,13 +20,7 @@ namespace tordania.Common
                 // it; the match ignores case.
                 if (cp.ProcessName.ToLower() + @".exe" == processname.ToLower())
                 {
-                    for (int j = 0; j < cp.Threads.Count; j++)
-                    {
-                        cp.Threads[j].Dispose();
-                        // Kill runs once per thread of the matched process, so a process with
-                        // several threads gets Kill called several times.
-                        cp.Kill();
-                    }
+                    cp.Kill();
                 }
             }
         }
@@ -111,9 +105,7 @@ namespace tordania.Common
                 }
                 else
                 {
-                    // Returns on the first exited process, so any later processes with that name
-                    // are left open.
-                    return;
+                    continue;
                 }
                 // Asks the process to close its main window; Close then releases only this handle
                 // and does not end the process.
