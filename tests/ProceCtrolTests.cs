@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Every test here ends processes by name, so they stay in one class and never run at once.
+    // The tests that start processes stay in one class, so that they never run at once.
     public class ProceCtrolTests
     {
         // Starts copies of /bin/sleep under a name of their own, never "sleep" itself.
