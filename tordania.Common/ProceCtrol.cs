@@ -87,8 +87,7 @@ namespace tordania.Common
         /// <param name="processName">进程名称</param>
         public static bool IfExist(string processName)
         {
-            Process[] pro = Process.GetProcessesByName(processName);
-            return pro.Length > 0;
+            return Process.GetProcessesByName(processName).Length > 0;
         }
 
         /// <summary>

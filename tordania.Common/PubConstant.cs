@@ -16,8 +16,7 @@ namespace tordania.Common
         public static string GetConnectionString(string configName)
         {
             // Returns null when the key is missing from appSettings.
-            string configStr = ConfigurationManager.AppSettings[configName];
-            return configStr;
+            return ConfigurationManager.AppSettings[configName];
         }
     }
 }
